@@ -362,7 +362,7 @@ namespace JalriNex
 				{
 					// Removing from the highest index down keeps the lower stored indices valid.
 					for (int i = temp_del.Count - 1; i >= 0; i--)
-						tmp_pk.RemoveAt(temp_del[i] - 1);
+						tmp_pk.RemoveAt(temp_del[i]);
 
 					CollectionViewSource.GetDefaultView(tmp_pk).Refresh();
 				};
