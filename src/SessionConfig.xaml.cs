@@ -409,9 +409,8 @@ namespace JalriNex
 							// The line contains "EEPROM", so it is at least six characters long
 							// and Substring(0, 6) is in range.
 							var temp = (Key: split_var[i].Substring(0, 6), Value: eeprom_split[0]);
-							// Every line from the third onward is appended to the value, whatever
-							// index the EEPROM line sits at.
-							for (int j = 2; j < split_var.Length; j++)
+							// The lines after the EEPROM line are appended to its value.
+							for (int j = i + 1; j < split_var.Length; j++)
 								temp.Value += split_var[j];
 
 							tmp_pk.Insert(i, new CFG { Key = temp.Key, Value = temp.Value });
