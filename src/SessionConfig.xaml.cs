@@ -413,7 +413,7 @@ namespace JalriNex
 							for (int j = i + 1; j < split_var.Length; j++)
 								temp.Value += split_var[j];
 
-							tmp_pk.Insert(i, new CFG { Key = temp.Key, Value = temp.Value });
+							tmp_pk.Insert(Math.Min(i, tmp_pk.Count), new CFG { Key = temp.Key, Value = temp.Value });
 							// Ends the loop, so no line after the EEPROM line is parsed on its
 							// own.
 							i = split_var.Length;
@@ -422,8 +422,9 @@ namespace JalriNex
 
 						try
 						{
-							// Inserting at i keeps the typed order at the front of the list.
-							tmp_pk.Insert(i, new CFG { Key = split_var[i].Split('=')[0], Value = split_var[i].Split('=')[1] });
+							// Inserting at i, or at the end once dropped lines leave the list
+							// shorter, keeps the typed order.
+							tmp_pk.Insert(Math.Min(i, tmp_pk.Count), new CFG { Key = split_var[i].Split('=')[0], Value = split_var[i].Split('=')[1] });
 						}
 						catch
 						{
@@ -434,7 +435,7 @@ namespace JalriNex
 								string cmd = split_var[i].Replace("\r", "").Replace("\n", "").ToUpper();
 								if (cmd == "GET_CONFIG" || cmd == "CFG")
 								{
-									tmp_pk.Insert(i, new CFG { Key = cmd, Value = "" });
+									tmp_pk.Insert(Math.Min(i, tmp_pk.Count), new CFG { Key = cmd, Value = "" });
 								}
 								else
 									arc_status += "Syntax Error. The parameter-value pair was not formmated correctly.";
