@@ -70,6 +70,7 @@ namespace JalriNex
         private void Clr_List_Button_Click(object sender, RoutedEventArgs e)
         {
             bool reduce = false;
+            bool failed = false;
             using (SQLiteConnection con = new System.Data.SQLite.SQLiteConnection(@"data source=" + @db_Path + ";Version=3;"))
             {
                 using (SQLiteCommand diag = new SQLiteCommand())
@@ -77,7 +78,7 @@ namespace JalriNex
                     diag.Connection = con;
                     con.Open();
                     // cfg must not change while this loop runs. Only the settings list is edited
-                    // here, and cfg is cleared after the loop ends.
+                    // here, and the deleted names leave cfg after the loop ends.
                     foreach (DB_CFG c in cfg)
                     {
                         string sql = "DELETE FROM [STOCFG] WHERE [CONFIGURATION_NAME] = @name;";
@@ -94,28 +95,29 @@ namespace JalriNex
                             // from the stored settings.
                             Settings.Default.APP_DB_CFG.Remove(c.ConfigName);
                             Settings.Default.Save();
-                            this.msg = new Run("The following configuration was deleted from the database: " + c.ConfigName + "\n")
-                            { Foreground = new SolidColorBrush(Color.FromArgb(255, 0, 0, 255)) };
+                            // A later success does not hide an earlier failure's message.
+                            if (!failed)
+                                this.msg = new Run("The following configuration was deleted from the database: " + c.ConfigName + "\n")
+                                { Foreground = new SolidColorBrush(Color.FromArgb(255, 0, 0, 255)) };
                             reduce = true;
                         }
                         catch (Exception ex)
                         {
                             this.msg = new Run("SQLite Error...Configuration Deletion Failed." + ex + "\n");
+                            failed = true;
                         }
                     }
                     con.Close();
                     if (reduce)
                     {
-                        // The whole list is cleared once any single delete succeeds, not only the
-                        // names that were actually deleted. Names whose delete failed disappear
-                        // from the view but stay in the database and in APP_DB_CFG.
-                        cfg.Clear();
+                        // Only the names that were deleted, and so left APP_DB_CFG, leave the view.
+                        // Names whose delete failed stay in the view, the database and APP_DB_CFG.
+                        cfg.Where(c => !Settings.Default.APP_DB_CFG.Contains(c.ConfigName)).ToList().ForEach(c => cfg.Remove(c));
                         tmp_map.Clear();
                     }
                 }
-                // Runs only when cfg is empty. That means either no deletion succeeded and the
-                // list was already empty, or at least one deletion succeeded and cfg was cleared
-                // at 104. So the table is dropped even if some deletes failed.
+                // Runs only when cfg is empty. That means either the list was already empty, or
+                // every delete succeeded. A failed delete keeps its name in cfg and the table.
                 if (cfg.Count <= 0)
                 {
                     using (SQLiteCommand command = new SQLiteCommand())
@@ -123,8 +125,8 @@ namespace JalriNex
                         string sql = "DROP TABLE [STOCFG]";
                         command.CommandText = sql;
                         command.Connection = con;
-                        // The connection was closed at 101, so it has to be reopened on the same
-                        // object before the DROP.
+                        // The connection was closed after the loop, so it has to be reopened on the
+                        // same object before the DROP.
                         con.Open();
                         try
                         {

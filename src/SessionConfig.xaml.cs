@@ -263,6 +263,8 @@ namespace JalriNex
 						catch (Exception e)
 						{
 							arc_status = arc_status + e + "\n";
+							// A failed count is not an empty archive, so the file is kept.
+							tc = -1;
 						}
 						finally
 						{
@@ -287,7 +289,7 @@ namespace JalriNex
 				{
 					// If there is no line break to cut at, Remove throws and the catch leaves
 					// arc_status unchanged.
-					arc_status = arc_status.Remove(arc_status.TrimEnd().LastIndexOf(Environment.NewLine));
+					arc_status = arc_status.Remove(arc_status.TrimEnd().LastIndexOf('\n'));
 				}
 				catch
 				{
@@ -481,8 +483,8 @@ namespace JalriNex
 					catch (Exception t)
 					{
 						// The message keeps the stack-trace text after the first ".cs:" up to the
-						// end of that line.
-						MessageBox.Show("A handled exception just occurred: " + t.Message + " " + t.ToString().Split(".cs:")[1].Split("\n")[0], "Error occurred when accessing the database", MessageBoxButton.OK, MessageBoxImage.Warning);
+						// end of that line, or nothing when the trace has no source lines.
+						MessageBox.Show("A handled exception just occurred: " + t.Message + " " + t.ToString().Split(".cs:").ElementAtOrDefault(1)?.Split("\n")[0], "Error occurred when accessing the database", MessageBoxButton.OK, MessageBoxImage.Warning);
 					}
 					finally
 					{
@@ -494,9 +496,9 @@ namespace JalriNex
 
 		void Window_ContentRendered(object sender, EventArgs e)
 		{
-			// The format's ':' follows the culture's time separator, so the length check rejects a
-			// clock that does not split into three parts; "14:05:09" gives ["14", "05", "09"].
-			string[] time_settings = DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss").Split(' ')[1].Split(':');
+			// The invariant culture keeps the format's ':' whatever the user's time separator, so
+			// "14:05:09" gives ["14", "05", "09"].
+			string[] time_settings = DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture).Split(' ')[1].Split(':');
 			if (time_settings.Length != 3)
 				throw new Exception("Failed to retrieve current datetime.");
 
