@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Documents;
-using static JalriNex.DEVICE_CONFIG_TEMPLATES;
 
 namespace JalriNex {
 
@@ -24,7 +23,7 @@ namespace JalriNex {
             // string comparer, so keys are case-sensitive: "scale" does not match "SCALE". A null
             // inquiry makes ContainsKey throw ArgumentNullException before any fallback is
             // reached, so callers must pass a non-null key.
-            Run runr = device_sel switch {
+            Run description = device_sel switch {
                 0 => STM_IT.ContainsKey(inquiry) ? STM_IT[inquiry] : new Run(),
                 1 => STM_RU.ContainsKey(inquiry) ? STM_RU[inquiry] : new Run(),
                 2 => FUDAN_LCD.ContainsKey(inquiry) ? FUDAN_LCD[inquiry] : new Run(),
@@ -42,20 +41,19 @@ namespace JalriNex {
             // A key with no entry comes back from the switch as a fresh empty Run, so its Text is
             // empty and this branch replaces it. An entry whose own text is empty would be
             // replaced the same way.
-            if (string.IsNullOrEmpty(runr.Text) == true) {
+            if (string.IsNullOrEmpty(description.Text)) {
                 // The fallback text ends with the selector number, so the message names the table
                 // that was searched. For example, an unknown key with device_sel 3 shows "No
                 // Parameter Description is Displayed. 3". A fresh Run is built on each miss, so no
                 // fallback instance is shared between calls.
-                runr = new Run("No Parameter Description is Displayed. " + device_sel.ToString());
-                return runr;
+                return new Run("No Parameter Description is Displayed. " + device_sel);
             }
 
             else {
                 // On a hit this returns the same Run object held in the static table, not a copy.
                 // Any change a caller makes to it, such as its text or formatting, is seen by
                 // every later lookup of that key for that model, in every instance of this class.
-                return runr;
+                return description;
             }
 
 
