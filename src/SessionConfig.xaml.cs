@@ -239,22 +239,20 @@ namespace JalriNex
 
 		void Check_Archive()
 		{
-			string t_d = Properties.Settings.Default.LST_FILE;
+			string arc_file = Properties.Settings.Default.LST_FILE;
 			int tc = 0;
 
 			//Check for archived data
-			if (File.Exists(t_d))
+			if (File.Exists(arc_file))
 			{
-				using (var _sql_db = new SQLiteConnection("data source=" + t_d + ";Version=3;"))
+				using (var _sql_db = new SQLiteConnection("data source=" + arc_file + ";Version=3;"))
 				{
 					using (SQLiteCommand _cmd = new SQLiteCommand())
 					{
-						string query01 = "SELECT COUNT(rowid) FROM [TxTCFG];";
-						_cmd.CommandText = query01;
+						_cmd.CommandText = "SELECT COUNT(rowid) FROM [TxTCFG];";
 						_cmd.Connection = _sql_db;
 						_sql_db.Open();
 
-						SQLiteDataAdapter _datAdapter = new SQLiteDataAdapter(query01, _sql_db);
 						try
 						{
 							tc = Convert.ToInt32(_cmd.ExecuteScalar());
@@ -282,9 +280,9 @@ namespace JalriNex
 
 			// A zero count with the file present removes the empty archive database and drops the
 			// count line it added to arc_status.
-			if (Directory.Exists(Properties.Settings.Default.AppArchive) && tc == 0 && File.Exists(t_d))
+			if (Directory.Exists(Properties.Settings.Default.AppArchive) && tc == 0 && File.Exists(arc_file))
 			{
-				File.Delete(t_d);
+				File.Delete(arc_file);
 				try
 				{
 					// If there is no line break to cut at, Remove throws and the catch leaves
@@ -462,15 +460,13 @@ namespace JalriNex
 
 		void Local_Database_Console()
 		{
-			string t_d = Properties.Settings.Default.AppDBPath;
+			string db_path = Properties.Settings.Default.AppDBPath;
 
-			using (var _sql_db = new SQLiteConnection("data source=" + t_d + ";Version=3;"))
+			using (var _sql_db = new SQLiteConnection("data source=" + db_path + ";Version=3;"))
 			{
 				using (SQLiteCommand _cmd = new SQLiteCommand())
 				{
-					string query01 = db_console.Text;
-
-					_cmd.CommandText = query01;
+					_cmd.CommandText = db_console.Text;
 					_cmd.Connection = _sql_db;
 					_sql_db.Open();
 
