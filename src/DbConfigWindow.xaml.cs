@@ -71,25 +71,24 @@ namespace JalriNex
         {
             bool reduce = false;
             bool failed = false;
-            using (SQLiteConnection con = new System.Data.SQLite.SQLiteConnection(@"data source=" + @db_Path + ";Version=3;"))
+            using (SQLiteConnection con = new SQLiteConnection("data source=" + db_Path + ";Version=3;"))
             {
-                using (SQLiteCommand diag = new SQLiteCommand())
+                using (SQLiteCommand command = new SQLiteCommand())
                 {
-                    diag.Connection = con;
+                    command.Connection = con;
                     con.Open();
                     // cfg must not change while this loop runs. Only the settings list is edited
                     // here, and the deleted names leave cfg after the loop ends.
                     foreach (DB_CFG c in cfg)
                     {
-                        string sql = "DELETE FROM [STOCFG] WHERE [CONFIGURATION_NAME] = @name;";
-                        diag.CommandText = sql;
+                        command.CommandText = "DELETE FROM [STOCFG] WHERE [CONFIGURATION_NAME] = @name;";
                         // One command is reused for every name, so the previous @name has to be
                         // cleared before the next one is added.
-                        diag.Parameters.Clear();
-                        diag.Parameters.AddWithValue("@name", c.ConfigName);
+                        command.Parameters.Clear();
+                        command.Parameters.AddWithValue("@name", c.ConfigName);
                         try
                         {
-                            diag.ExecuteNonQuery();
+                            command.ExecuteNonQuery();
                             // Settings are updated and saved per record, right after its delete
                             // succeeds. A failure partway leaves the earlier names already removed
                             // from the stored settings.
@@ -98,7 +97,7 @@ namespace JalriNex
                             // A later success does not hide an earlier failure's message.
                             if (!failed)
                                 this.msg = new Run("The following configuration was deleted from the database: " + c.ConfigName + "\n")
-                                { Foreground = new SolidColorBrush(Color.FromArgb(255, 0, 0, 255)) };
+                                { Foreground = new SolidColorBrush(Colors.Blue) };
                             reduce = true;
                         }
                         catch (Exception ex)
@@ -122,8 +121,7 @@ namespace JalriNex
                 {
                     using (SQLiteCommand command = new SQLiteCommand())
                     {
-                        string sql = "DROP TABLE [STOCFG]";
-                        command.CommandText = sql;
+                        command.CommandText = "DROP TABLE [STOCFG]";
                         command.Connection = con;
                         // The connection was closed after the loop, so it has to be reopened on the
                         // same object before the DROP.
@@ -132,7 +130,7 @@ namespace JalriNex
                         {
                             command.ExecuteNonQuery();
                             this.msg = new Run("No records left in configuration table.\n")
-                            { Foreground = new SolidColorBrush(Color.FromArgb(255, 0, 0, 255)) };
+                            { Foreground = new SolidColorBrush(Colors.Blue) };
                             // The return sits inside the try, so the finally block still closes
                             // the connection.
                             return;
